@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class EndScript : MonoBehaviour
+{
+	public int monsterSpeed;
+
+	public virtual void Update()
+	{
+		float num = (float)monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * num);
+		// Adds one to zacenter.num, then removes itself, so it counts only once.
+		if (base.transform.position.y <= 21.8f)
+		{
+			zacenter.num++;
+			Object.Destroy(base.gameObject);
+		}
+	}
+}

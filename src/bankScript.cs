@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bankScript : MonoBehaviour
+{
+	public int monsterSpeed;
+
+	public double start;
+
+	public double end;
+
+	public virtual void Update()
+	{
+		float num = (float)monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * num);
+		// Wraps back to start on reaching end. start must be above end for downward motion, and
+		// monsterSpeed 0 freezes it.
+		if (base.transform.position.y <= end)
+		{
+			double num2 = start;
+			Vector3 position = base.transform.position;
+			position.y = (float)num2;
+			base.transform.position = position;
+		}
+	}
+}

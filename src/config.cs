@@ -1,0 +1,134 @@
+/// <summary>
+/// Static game state: lives, score, respawn, and game-over or continue handling.
+/// </summary>
+[System.Serializable()]
+public class config : UnityEngine.MonoBehaviour 
+{
+	static public int playerScore;
+	static public int playerSpeed = ((int)(20));
+	static public int hp = ((int)(0));
+	
+	static public int Timeload;
+	public UnityEngine.Transform player;
+	static public int playerNum = ((int)(3));
+	static public bool playerApp;
+	static public int hanger = ((int)(0));
+	static public int ctnu;
+	public int ctnum;
+	static public bool supermode = (true);
+	static public int superctn = ((int)(0));
+	static public int dead = ((int)(0));
+	static public int qmode;
+	
+	public virtual  void  Update()
+	{		
+		// Whole seconds of game time, compared against playerScript.Timer.
+		config.Timeload = ((int)(UnityEngine.Time.time));
+				
+		UnityEngine.Debug.Log(((object)(config.Timeload)));
+		
+		// Acts two seconds after playerApp is set, with life handling before game over.
+		if( ( ((int)(config.Timeload)) - playerScript.Timer >= 2 ) && config.playerApp)
+		{
+			// A life remains: reset hp, use one life, enable supermode, spawn at (0, -16) and
+			// clear playerApp.
+			if (  0 < ((int)(config.playerNum)) )
+			{	
+				config.hp = ((int)(0));
+				config.playerNum = ((int)(( ((int)(config.playerNum)) - 1 )));
+				config.supermode = (true);
+				
+				UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.player)), new UnityEngine.Vector3(((float)(0)),((float)(-16)),((float)(0))), UnityEngine.Quaternion.identity);   
+				
+				 config.playerApp = ((bool)(false));
+			
+			}	
+			
+			// With no lives left, playerApp stays set, so fadeOut is sent each frame from two
+			// seconds on.
+			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 2 ) && ((int)(config.playerNum)) == 0 && config.playerApp)
+			{
+				
+				( ((UnityEngine.Camera)(UnityEngine.Camera.main)) ).SendMessage("fadeOut");
+			}
+			
+			// At four seconds with no continues used, load scene 16.
+			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 4 ) && ((int)(config.playerNum)) == 0 && config.playerApp && ((int)(config.superctn)) == 0)
+			{
+				
+				 config.playerApp = ((bool)(false));
+			
+				 UnityEngine.Application.LoadLevel(16);
+			}
+			
+			
+			// With continues already used, reset stage counters, turret flags and score, count one
+			// more continue, and reload the scene in ctnu.
+			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 4 ) && ((int)(config.playerNum)) == 0 && config.playerApp && ((int)(config.superctn)) > 0)
+			{
+								
+				stageconfig.boss11 = 0;
+				stageconfig.boss12 = 0;
+				stageconfig.boss2 = 0;
+				stageconfig.boss22 = 0;
+				stageconfig.boss3 = 0;
+				stageconfig.boss32 = 0;
+				stageconfig.boss4 = 0;
+				stageconfig.boss42 = 0;
+				stageconfig.boss5 = 0;
+				zhangai.monsterSpeed = 10;
+				paotongzhixian.bullettrue = false;
+				zacenai.des = false;
+				paolp35.outSpeed = 10;
+				paolp.monsterSpeed = 10;
+				config.supermode = true;
+				config.hp = 0;
+				config.hanger = 0;
+				config.playerApp = false;
+				config.superctn = ((int)(( ((int)(config.superctn)) + 1 )));
+				zacenter.num = 0;
+				boss32center.num = 0;
+				config.playerScore = 0;
+				
+				
+				
+				ptshitou.bullettrue = false;
+				boss1paotonggenzong.bullettrue = false;
+				paotong2b.bullettrue = false;
+				bossfpaotong.bullettrue = false;
+				bossfpaotonggenzong2.bullettrue = false;
+				bossfpaotonggenzong.bullettrue = false;
+				 
+				 
+				UnityEngine.Application.LoadLevel(config.ctnu);
+				 
+			}
+			
+		}
+		
+		
+	}
+	
+	/// <summary>
+	/// Copies this scene's continue target and sets lives by continue count: 10 after one, 30 after
+	/// two, 999 from three on.
+	/// </summary>
+	public virtual void  Main()
+	{
+		config.ctnu = ((int)(((config)(this)).ctnum));
+		
+		if(config.superctn == 1)
+		{
+			config.playerNum = ((int)(10));
+		}
+		if(config.superctn == 2)
+		{
+			config.playerNum = ((int)(30));
+		}
+		if(config.superctn >=3)
+		{
+			config.playerNum = ((int)(999));
+		}
+	}
+
+}

@@ -1,0 +1,21 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class logo : MonoBehaviour
+{
+	public void Update()
+	{
+		float num = Time.timeSinceLevelLoad;
+		// Fade-out is requested every frame from 3 s on; level 1 loads at 5 s.
+		if (num>=3f)
+		{
+			Camera.main.SendMessage("fadeOut");
+		}
+		if (num>=5f)
+		{
+			Application.LoadLevel(1);
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Same fade as the other hint signs, gated by stageconfig.return3.
+/// </summary>
+[Serializable]
+public class tipsvalue3 : MonoBehaviour {
+
+	void Update(){
+		if(stageconfig.return3==true)
+			disappear();
+	}
+
+	public virtual  void disappear (){
+		float app=0.1f;
+		float nextFire = 0;
+		if( Time.timeSinceLevelLoad >= 5 || Time.timeSinceLevelLoad<= nextFire ){}
+		else{if(renderer.material.color.a<1){nextFire=Time.time+app;
+			float alpha=gameObject.renderer.material.color.a + 0.1f;
+			Color newColor = gameObject.renderer.material.color;
+			newColor.a=alpha;
+			gameObject.renderer.material.color = newColor;}}
+		if( Time.timeSinceLevelLoad > nextFire && Time.timeSinceLevelLoad > 5 ){nextFire=Time.time+app;
+			float alpha=gameObject.renderer.material.color.a - 0.1f;
+			Color newColor2 = gameObject.renderer.material.color;
+			newColor2.a=alpha;
+			gameObject.renderer.material.color = newColor2;}
+		if( Time.timeSinceLevelLoad > 10 ){
+			// Clears the flag first so the hint is not triggered again in this level.
+			stageconfig.return3=false;
+			Destroy(gameObject);}
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using System;
+
+/// <summary>
+/// Descends to y 0 and stops; the shared static num sets the motion phase for every instance.
+/// </summary>
+[Serializable]
+public class zacenter : MonoBehaviour {
+	
+	public static int num;
+	
+	void Update () {
+		if(transform.position.y>0)
+			transform.Translate(Vector3.down * 10 * Time.deltaTime);
+		if(transform.position.y<=0)
+			transform.Translate(Vector3.down * 0 * Time.deltaTime);
+		// Phases 1 and 3 spin at 30 degrees per second; 2 and 4 do not turn.
+		if(num==1)
+			transform.Rotate(0,0,30*Time.deltaTime,Space.Self);
+		if(num==2)
+			transform.Rotate(0,0,0*Time.deltaTime,Space.Self);
+		if(num==3)
+			transform.Rotate(0,0,30*Time.deltaTime,Space.Self);
+		if(num==4){
+			transform.Rotate(0,0,0*Time.deltaTime,Space.Self);
+			// Phase 4 moves the object upward at 5 per second.
+			transform.Translate(Vector3.down * -5 * Time.deltaTime);}
+	}
+}
