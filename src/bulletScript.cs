@@ -98,13 +98,13 @@ public class bulletScript : UnityEngine.MonoBehaviour
 				
 		}
 		
-		// Boss hits score 10 and take one from the static boss1Script.hp.
+		// Boss hits score 10 and take one from the static boss1Script.BossHealth.
 		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "boss" )
 		{
 			UnityEngine.Object.Destroy(((UnityEngine.Object)(( (UnityEngine.Component)(this) ).gameObject)));		
 			config.playerScore = ((int)(( ((int)(config.playerScore)) + 10 ))); 
 			
-			boss1Script.hp = ((int)(( ((int)(boss1Script.hp)) - 1 )));
+			boss1Script.BossHealth = ((int)(( ((int)(boss1Script.BossHealth)) - 1 )));
 		}
 			
 	}

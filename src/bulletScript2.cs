@@ -85,13 +85,13 @@ public class bulletScript2 : UnityEngine.MonoBehaviour
 				
 		}
 		
-		// Boss contact ends the bullet, scores 10 and takes one from the static boss1Script.hp.
+		// Boss contact ends the bullet, scores 10 and takes one from the static boss1Script.BossHealth.
 		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "boss" )
 		{
 			UnityEngine.Object.Destroy(((UnityEngine.Object)(( (UnityEngine.Component)(this) ).gameObject)));		
 			config.playerScore = ((int)(( ((int)(config.playerScore)) + 10 ))); 
 			
-			boss1Script.hp = ((int)(( ((int)(boss1Script.hp)) - 1 )));
+			boss1Script.BossHealth = ((int)(( ((int)(boss1Script.BossHealth)) - 1 )));
 		}
 			
 	}

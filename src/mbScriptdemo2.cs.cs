@@ -1,5 +1,6 @@
 using System;
 using Boo.Lang;
+using Runtime = Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
