@@ -93,9 +93,11 @@ namespace UnityEngine
 		}
 
 		/// <summary>On an object in the scene, the script's Awake runs at once.</summary>
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
+
+		public Component AddComponent(Type componentType)
 		{
-			var component = (T)Add(new T());
+			var component = Add((Component)Activator.CreateInstance(componentType));
 			if (component is MonoBehaviour script && Engine.scene.Contains(this))
 				Engine.Send(script, "Awake");
 			return component;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -7,46 +9,88 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Base of every test: an empty scene at time 0 and every static field of the scripts back to its
-/// first value (the static initializers are run again), as at the start of the game.
+/// Base of every test: an empty scene at time 0 and every static field of the scripts back to the
+/// value it had before the first test ran, as at the start of the game.
 /// </summary>
 public abstract class Game
 {
+	static readonly List<(FieldInfo, object)> firstValues = new List<(FieldInfo, object)>();
+
+	static Game()
+	{
+		foreach (var type in typeof(config).Assembly.GetTypes())
+			foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!field.IsLiteral && !field.IsInitOnly)
+					firstValues.Add((field, field.GetValue(null)));
+	}
+
 	protected Game()
 	{
 		Engine.Reset();
-		foreach (var type in typeof(config).Assembly.GetTypes())
-		{
-			foreach (var field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!field.IsLiteral && !field.IsInitOnly)
-					field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-			type.TypeInitializer?.Invoke(null, null);
-		}
+		foreach (var (field, value) in firstValues)
+			field.SetValue(null, value);
 	}
 
-	/// <summary>A scene object at (x, y) with a renderer, a collider of the radius and the script.</summary>
-	protected static T Spawn<T>(float x, float y, string tag = "Untagged", float radius = 0.5f) where T : Component, new()
+	/// <summary>A scene object at (x, y) with a renderer and a collider of the radius.</summary>
+	protected static GameObject Thing(float x, float y, string tag = "Untagged", float radius = 0.5f)
 	{
-		var go = new GameObject(typeof(T).Name) { tag = tag };
-		Place(go, x, y, radius);
-		return go.AddComponent<T>();
-	}
-
-	/// <summary>A prefab (not in the scene) with a renderer, a collider and the component.</summary>
-	protected static T Prefab<T>(string tag = "Untagged", float radius = 0.5f) where T : Component, new()
-	{
-		var go = Engine.Prefab(typeof(T).Name);
-		go.tag = tag;
-		Place(go, 0, 0, radius);
-		return go.AddComponent<T>();
-	}
-
-	static void Place(GameObject go, float x, float y, float radius)
-	{
+		var go = new GameObject(tag) { tag = tag };
 		go.transform.position = new Vector3(x, y, 0);
 		go.AddComponent<Renderer>();
 		go.AddComponent<Collider>().radius = radius;
+		return go;
+	}
+
+	protected static T Spawn<T>(float x, float y, string tag = "Untagged", float radius = 0.5f) where T : Component, new() =>
+		Thing(x, y, tag, radius).AddComponent<T>();
+
+	protected static MonoBehaviour Spawn(Type script, float x, float y, string tag = "Untagged", float radius = 0.5f) =>
+		(MonoBehaviour)Thing(x, y, tag, radius).AddComponent(script);
+
+	/// <summary>A prefab (not in the scene) with a renderer, a collider and the component.</summary>
+	protected static T Prefab<T>(string tag = "Untagged", string name = null) where T : Component, new()
+	{
+		var go = Engine.Prefab(name ?? typeof(T).Name);
+		go.tag = tag;
+		go.AddComponent<Renderer>();
+		go.AddComponent<Collider>();
+		return go.AddComponent<T>();
+	}
+
+	/// <summary>The main camera: Camera, AudioSource and the fade.</summary>
+	protected static fadeScript MainCamera()
+	{
+		var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+		camera.AddComponent<Camera>();
+		camera.AddComponent<AudioSource>();
+		return camera.AddComponent<fadeScript>();
+	}
+
+	/// <summary>Sets a field the way the inspector does; on a Type, its static field.</summary>
+	protected static void Set(object target, string field, object value)
+	{
+		var type = target as Type ?? target.GetType();
+		var info = type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+		info.SetValue(info.IsStatic ? null : target, Convert.ChangeType(value, info.FieldType));
+	}
+
+	protected static object Get(object target, string field)
+	{
+		var type = target as Type ?? target.GetType();
+		var info = type.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+		return info.GetValue(info.IsStatic ? null : target);
+	}
+
+	protected static bool Has(object target, string field) => target.GetType().GetField(field) != null;
+
+	protected static void AssertAt(Component thing, float x, float y, int precision = 2)
+	{
+		Assert.Equal(x, thing.transform.position.x, precision);
+		Assert.Equal(y, thing.transform.position.y, precision);
 	}
 
 	protected static int Count<T>() where T : Component => UnityEngine.Object.FindObjectsOfType<T>().Length;
+
+	/// <summary>Clones of a prefab that are in the scene.</summary>
+	protected static int Clones(Component prefab) => Engine.objects.Count(go => go.name == prefab.gameObject.name + "(Clone)");
 }
