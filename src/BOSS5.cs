@@ -34,6 +34,7 @@ public class BOSS5 : MonoBehaviour
 		{
 			bossfpaotong.bullettrue = true;
 			monsterSpeed = 0;
+			StartCoroutine(FollowPlayer());
 		}
 		// Zeroing green and blue leaves only red while hp is under 50.
 		if (hp < 50)
@@ -78,7 +79,7 @@ public class BOSS5 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Same one-step tracker as BOSS4. Nothing in this class starts it.
+	/// Same one-step tracker as BOSS4, started on every frame once the boss holds at y 7.
 	/// </summary>
 	public virtual IEnumerator FollowPlayer()
 	{
