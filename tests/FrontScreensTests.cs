@@ -11,9 +11,7 @@ public class FrontScreensTests : Game
 	/// <summary>Each front level: the main camera with the fade, and the screen's scripts.</summary>
 	static void Build(int level)
 	{
-		var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-		camera.AddComponent<Camera>();
-		fade = camera.AddComponent<fadeScript>();
+		fade = MainCamera();
 		fade.fadeTexture = new Texture2D(1, 1);
 		var screen = new GameObject("screen");
 		if (level == 0) screen.AddComponent<logo>();

@@ -94,3 +94,10 @@ public abstract class Game
 	/// <summary>Clones of a prefab that are in the scene.</summary>
 	protected static int Clones(Component prefab) => Engine.objects.Count(go => go.name == prefab.gameObject.name + "(Clone)");
 }
+
+/// <summary>Equality of float pairs to three decimals.</summary>
+public class Near : IEqualityComparer<(float, float)>
+{
+	public bool Equals((float, float) a, (float, float) b) => Math.Abs(a.Item1 - b.Item1) < 1e-3 && Math.Abs(a.Item2 - b.Item2) < 1e-3;
+	public int GetHashCode((float, float) pair) => 0;
+}

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -18,5 +19,51 @@ public class SceneryTests : Game
 		Assert.Equal(5, bank.transform.position.y, 3);
 		Engine.Step(1);
 		Assert.Equal(4, bank.transform.position.y, 3);
+	}
+
+	/// <summary>Markers set the shared speeds (and their target's) once they pass their height.</summary>
+	[Theory]
+	[InlineData(typeof(jiasu), "jiashi2.monsterSpeed", 7)]
+	[InlineData(typeof(jiasu), "bank", 5)]
+	[InlineData(typeof(jiasu2), "paolp35.outSpeed", 35)]
+	[InlineData(typeof(tiaozhengsudu), "zhangai.monsterSpeed", 3)]
+	[InlineData(typeof(tiaozhengsudu), "paolp.monsterSpeed", 3)]
+	[InlineData(typeof(tiaozhengsudu), "yunkezuan", 3)]
+	[InlineData(typeof(tiaozhengsuduALL), "paolp.monsterSpeed", 3)]
+	[InlineData(typeof(tiaozhengsuduALL), "piaoL.monsterSpeed", 3)]
+	[InlineData(typeof(tiaozhengsuduALL), "piaoR.monsterSpeed", 3)]
+	[InlineData(typeof(boss2cofig), "bank", 0)]
+	[InlineData(typeof(boss2cofig), "zhangai.monsterSpeed", 0)]
+	[InlineData(typeof(yunkezuanhei), "bank", 0)]
+	public void Markers_change_the_shared_speeds(Type marker, string speed, int value)
+	{
+		var background = Spawn<bankScript>(0, -50);
+		background.monsterSpeed = 9;
+		var cloud = background.gameObject.AddComponent<yunkezuan>();
+		cloud.monsterSpeed = 9;
+		var sign = Spawn(marker, 0, 0);
+		if (Has(sign, "target")) Set(sign, "target", background.transform);
+		if (Has(sign, "bspeed")) Set(sign, "bspeed", 7);
+
+		Engine.Step(1);
+		var parts = speed.Split('.');
+		object now = speed == "bank" ? background.monsterSpeed : speed == "yunkezuan" ? cloud.monsterSpeed
+			: Get(typeof(config).Assembly.GetType(parts[0]), parts[1]);
+		Assert.Equal(value, now);
+	}
+
+	[Theory]
+	[InlineData(typeof(piaoL), typeof(plf), -1)]
+	[InlineData(typeof(piaoR), typeof(prf), 1)]
+	public void Drifters_push_the_ship_sideways_after_contact_until_a_stopper_touches_it(Type drifter, Type stopper, int side)
+	{
+		var ship = Thing(0, -10, "player");
+		Spawn(drifter, 0, -10);
+		Engine.Step(31);
+		Assert.Equal(5 * side, ship.transform.position.x, 1);
+
+		Spawn(stopper, ship.transform.position.x, -10);
+		Engine.Step(31);
+		Assert.Equal(5 * side + side / 6f, ship.transform.position.x, 1);
 	}
 }
