@@ -162,4 +162,18 @@ public class EnemyTests : Game
 		Engine.Step(30);
 		Assert.InRange(swerver.transform.position.x - x, afterRock * 20 - 1.5f, afterRock * 20 + 1.5f);
 	}
+
+	[Fact]
+	public void The_shared_pool_enemy_holds_at_16_and_when_its_hp_runs_out_leaves_its_bullet()
+	{
+		var enemy = Spawn<moster5Script>(0, 18);
+		enemy.monsterSpeed = 60;
+		enemy.bullet = Prefab<Rigidbody>(name: "drop");
+		Engine.Step(5);
+		AssertAt(enemy, 0, 16);
+		moster5Script.hp = -1;
+		Engine.Step(1);
+		Assert.False(enemy);
+		Assert.Equal(1, Clones(enemy.bullet));
+	}
 }

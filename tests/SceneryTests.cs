@@ -66,4 +66,19 @@ public class SceneryTests : Game
 		Engine.Step(31);
 		Assert.Equal(5 * side + side / 6f, ship.transform.position.x, 1);
 	}
+
+	[Theory]
+	[InlineData(typeof(BackgroundRotator), "rotate", 0, true)]
+	[InlineData(typeof(RotatingObject), "RotationSpeed", 0, true)]
+	[InlineData(typeof(RotatingObject), "RotationSpeed", 30, false)]
+	[InlineData(typeof(sifangguai), "rotate", 10, true)]
+	public void Rotators_turn_about_z_at_their_degrees_per_second(Type script, string speed, float y, bool turns)
+	{
+		var spinner = Spawn(script, 0, y);
+		Set(spinner, speed, 90);
+		if (script == typeof(sifangguai)) Set(spinner, "monsterSpeed", 0);
+		Engine.Step(60);
+		var right = spinner.transform.rotation * Vector3.right;
+		Assert.Equal(turns ? (0f, 1f) : (1f, 0f), (right.x, right.y), new Near());
+	}
 }

@@ -69,4 +69,43 @@ public class TurretTests : Game
 		var forward = gun.transform.rotation * new Vector3(0, 0, 1);
 		Assert.Equal((0.6f, -0.8f, 0f), ((float)Math.Round(forward.x, 3), (float)Math.Round(forward.y, 3), (float)Math.Round(forward.z, 3)));
 	}
+
+	/// <summary>Who raises which turret flag, from what height.</summary>
+	[Theory]
+	[InlineData(typeof(moster13Script), 15, typeof(paotongzhixian))]
+	[InlineData(typeof(BOSS4PAO), 17, typeof(paotongzhixian))]
+	[InlineData(typeof(jingyingbing3), 15, typeof(paotongzhixian3))]
+	[InlineData(typeof(jingyingbing32), 15, typeof(paotongzhixian3))]
+	[InlineData(typeof(jingyingbing4boos), 15, typeof(paotongzhixian4))]
+	[InlineData(typeof(jingyingbing5), 15, typeof(paotongzhixian5))]
+	[InlineData(typeof(jingyingbing2), 15, typeof(j2paotong))]
+	[InlineData(typeof(Sjingyingbing2), 23, typeof(j2paotong))]
+	[InlineData(typeof(jingyingbing2boss), 15, typeof(j2bpaotong))]
+	[InlineData(typeof(jingyingbing3boss), 15, typeof(j3bpaotong))]
+	[InlineData(typeof(boss1), 10, typeof(boss1paotong))]
+	[InlineData(typeof(boss32), 18, typeof(ptS))]
+	[InlineData(typeof(BOSS5), 7, typeof(bossfpaotong))]
+	[InlineData(typeof(bossfinal), 20, typeof(bossfpaotong))]
+	[InlineData(typeof(finalbossbuce), 20, typeof(bossfpaotong))]
+	public void Enemies_arm_their_turrets_once_down_to_their_height(Type script, float height, Type turret)
+	{
+		var enemy = EnemyTests.Armed(Spawn(script, 0, height + 1));
+		if (Has(enemy, "hp")) Set(enemy, "hp", 500);
+		Engine.Step(1);
+		Assert.False((bool)Get(turret, "bullettrue"));
+		enemy.transform.position = new Vector3(0, height, 0);
+		Engine.Step(1);
+		Assert.True((bool)Get(turret, "bullettrue"));
+	}
+
+	[Fact]
+	public void The_second_gun_of_jingyingbing5_follows_the_first_after_a_fifth_of_a_second()
+	{
+		Spawn<jingyingbing5>(0, 15);
+		Engine.Step(1);
+		Assert.True(paotongzhixian5.bullettrue);
+		Assert.False(paotongzhixian6.bullettrue);
+		Engine.Step(13);
+		Assert.True(paotongzhixian6.bullettrue);
+	}
 }
