@@ -164,11 +164,6 @@ namespace UnityEngine
 					go.destroyed = true;
 					foreach (var component in go.components) component.destroyed = true;
 				}
-				else if (obj is Component component)
-				{
-					component.gameObject.components.Remove(component);
-					component.destroyed = true;
-				}
 				else obj.destroyed = true;
 			}
 			pendingDestroy.Clear();
