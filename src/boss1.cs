@@ -45,9 +45,9 @@ public class boss1 : MonoBehaviour
 			boss1paotong.bullettrue = true;
 			((bankScript)target.GetComponent(typeof(bankScript))).monsterSpeed = 0;
 		}
-		// Runs only while hp equals 60 exactly: it tints red and raises
+		// Once hp is 60 or below (a bullet2 hit can step past 60): it tints red and raises
 		// boss1paotonggenzong.bullettrue.
-		if (hp == 60)
+		if (hp <= 60)
 		{
 			int r = 0;
 			Color color = base.gameObject.renderer.material.color;

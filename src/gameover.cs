@@ -32,6 +32,8 @@ public class gameover : MonoBehaviour {
 	   
  IEnumerator  ctn  ()
 {
+// One continue per game over: the script stops reading keys while this runs.
+enabled = false;
 // The fade runs first and the level loads one second later, so the reset below happens while the
 // screen is dark.
 Camera.main.SendMessage("fadeOut");
@@ -85,6 +87,7 @@ stageconfig.boss12 = 0;
 
     IEnumerator  superctn	()
 {
+enabled = false;
 Camera.main.SendMessage("fadeOut");
 
 //wait

@@ -44,10 +44,11 @@ transform.Translate(Vector3.left * pengSpeed * Time.deltaTime);
     
 }
 
-// It stops moving below y -20 but is never destroyed here.
+// Below y -20 it stops moving and is removed.
 if(transform.position.y< -20){
 
 monsterSpeed = 0;
+Destroy(gameObject);
 
 }
 

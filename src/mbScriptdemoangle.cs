@@ -21,7 +21,7 @@ public class mbScriptdemoangle : MonoBehaviour
 
            
 
-         if (transform.position.y <= -20||transform.position.y >= 20) Destroy(gameObject);
+         if (transform.position.y <= -20||transform.position.y >= 20||transform.position.x <= -30||transform.position.x >= 30) Destroy(gameObject);
 
     }
 

@@ -5,8 +5,8 @@ public class piaoL : MonoBehaviour
 {
     public static int monsterSpeed = 10;
 	/// <summary>
-	/// Static, so once any drifter touches the player, every piaoL keeps pushing its own stored
-	/// target.
+	/// Static, so once any drifter touches the player, every piaoL that has touched it keeps
+	/// pushing it while it lives.
 	/// </summary>
 	public static bool PL = false;
 	public object target;
@@ -18,7 +18,7 @@ public class piaoL : MonoBehaviour
 		if(transform.position.y <= -100)
 			Destroy(gameObject);
 		// The push never switches off, since nothing in this class clears PL.
-		if(PL == true)
+		if(PL == true && (Component)target)
 			((Component)target).transform.Translate(Vector3.left * 10 * Time.deltaTime);
 	}
 	void OnTriggerEnter(Collider otherObject)

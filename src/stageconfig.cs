@@ -3,8 +3,7 @@ using System.Collections;
 using System;
 
 /// <summary>
-/// Static flags shared with other scripts; all of this state lives across scene loads because
-/// nothing here is per instance.
+/// Static flags shared with other scripts; they live across scene loads because they are static.
 /// </summary>
 [Serializable]
 public class stageconfig : MonoBehaviour
@@ -32,12 +31,18 @@ public class stageconfig : MonoBehaviour
     public static int boss54;
 
     /// <summary>
+    /// Set when a check starts its transition. Its flag stays set for the whole 3 second wait, so
+    /// no later frame of this scene starts the checks again.
+    /// </summary>
+    private bool leaving;
+
+    /// <summary>
     /// Every frame starts all twelve checks. A check whose flag is not at its trigger value returns
-    /// before its first yield, so it costs only the call. A set flag stays set for the whole 3
-    /// second wait, so each frame in that span starts another copy of the same sequence.
+    /// before its first yield, so it costs only the call.
     /// </summary>
     public virtual void Update()
     {
+        if (leaving) return;
         StartCoroutine(stage11());
         StartCoroutine(stage12());
         StartCoroutine(stage2());
@@ -73,6 +78,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss11 == 3)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             // The 2 seconds of silence come before the fade, and the 1 second wait after it lets
@@ -98,6 +104,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss12 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -121,6 +128,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss2 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -143,6 +151,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss22 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -166,6 +175,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss3 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -188,6 +198,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss32 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -215,6 +226,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss4 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -239,6 +251,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss42 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -263,6 +276,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss5 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -287,6 +301,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss52 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -309,6 +324,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss53 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));
@@ -331,6 +347,7 @@ public class stageconfig : MonoBehaviour
     {
         if (boss54 == 1)
         {
+            leaving = true;
             Camera.main.audio.Stop();
 
             yield return(new WaitForSeconds(2));

@@ -13,18 +13,17 @@ public class tipsvalue : MonoBehaviour {
 								disappear();
 	}
 
+	private float nextFire;
+
 	public virtual  void disappear (){
 		float app=0.1f;
-		// Local and reset on each call, so each step of 0.1 alpha is applied every frame rather
-		// than every app seconds.
-		float nextFire = 0;
 		if( Time.timeSinceLevelLoad >= 5 || Time.timeSinceLevelLoad<= nextFire ){}
-		else{if(renderer.material.color.a<1){nextFire=Time.time+app;
+		else{if(renderer.material.color.a<1){nextFire=Time.timeSinceLevelLoad+app;
 			float alpha=gameObject.renderer.material.color.a + 0.1f;
 			Color newColor = gameObject.renderer.material.color;
 			newColor.a=alpha;
 			gameObject.renderer.material.color = newColor;}}
-		if( Time.timeSinceLevelLoad > nextFire && Time.timeSinceLevelLoad > 5 ){nextFire=Time.time+app;
+		if( Time.timeSinceLevelLoad > nextFire && Time.timeSinceLevelLoad > 5 ){nextFire=Time.timeSinceLevelLoad+app;
 			float alpha=gameObject.renderer.material.color.a - 0.1f;
 			Color newColor2 = gameObject.renderer.material.color;
 			newColor2.a=alpha;

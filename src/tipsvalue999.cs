@@ -12,17 +12,17 @@ public class tipsvalue999 : MonoBehaviour {
 								disappear();
 	}
 
+	private float nextFire;
+
 	public virtual  void disappear (){
 		float app=0.1f;
-		// Reset each call, so the fade changes by 0.1 alpha every frame.
-		float nextFire = 0;
 		if( Time.timeSinceLevelLoad >= 5 || Time.timeSinceLevelLoad<= nextFire ){}
-		else{if(renderer.material.color.a<1){nextFire=Time.time+app;
+		else{if(renderer.material.color.a<1){nextFire=Time.timeSinceLevelLoad+app;
 			float alpha=gameObject.renderer.material.color.a + 0.1f;
 			Color newColor = gameObject.renderer.material.color;
 			newColor.a=alpha;
 			gameObject.renderer.material.color = newColor;}}
-		if( Time.timeSinceLevelLoad > nextFire && Time.timeSinceLevelLoad > 5 ){nextFire=Time.time+app;
+		if( Time.timeSinceLevelLoad > nextFire && Time.timeSinceLevelLoad > 5 ){nextFire=Time.timeSinceLevelLoad+app;
 			float alpha=gameObject.renderer.material.color.a - 0.1f;
 			Color newColor2 = gameObject.renderer.material.color;
 			newColor2.a=alpha;

@@ -2,7 +2,8 @@ using UnityEngine;
 using System;
 
 /// <summary>
-/// Descends to y 0 and stops; the shared static num sets the motion phase for every instance.
+/// Descends to y 0 and stops (in phase 4 it rises instead); the shared static num sets the motion
+/// phase for every instance.
 /// </summary>
 [Serializable]
 public class zacenter : MonoBehaviour {
@@ -10,7 +11,7 @@ public class zacenter : MonoBehaviour {
 	public static int num;
 	
 	void Update () {
-		if(transform.position.y>0)
+		if(transform.position.y>0 && num!=4)
 			transform.Translate(Vector3.down * 10 * Time.deltaTime);
 		if(transform.position.y<=0)
 			transform.Translate(Vector3.down * 0 * Time.deltaTime);

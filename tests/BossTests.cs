@@ -83,6 +83,7 @@ public class BossTests : Game
 	/// <summary>At low hp a boss turns red and arms its last turret.</summary>
 	[Theory]
 	[InlineData(typeof(boss1), 61, 60, typeof(boss1paotonggenzong))]
+	[InlineData(typeof(boss1), 64, 59, typeof(boss1paotonggenzong))]
 	[InlineData(typeof(boss2Script), 30, 29, typeof(paotong2b))]
 	[InlineData(typeof(boss32), 31, 30, typeof(ptshitou))]
 	[InlineData(typeof(BOSS5), 50, 49, null)]

@@ -81,6 +81,17 @@ public abstract class Game
 		return info.GetValue(info.IsStatic ? null : target);
 	}
 
+	/// <summary>What was written to standard error (a script's exception among it) while it ran.</summary>
+	protected static string Errors(Action run)
+	{
+		var errors = new System.IO.StringWriter();
+		var before = Console.Error;
+		Console.SetError(errors);
+		try { run(); }
+		finally { Console.SetError(before); }
+		return errors.ToString();
+	}
+
 	protected static bool Has(object target, string field) => target.GetType().GetField(field) != null;
 
 	protected static void AssertAt(Component thing, float x, float y, int precision = 2)

@@ -117,15 +117,21 @@ public class LivesTests : Game
 	{
 		config.superctn = continues;
 		stageconfig.return3 = cashedIn;
+		Engine.Step(60);
+		Application.LoadLevel(1);
+		Engine.Step(1);
 		var hint = Spawn(sign, 0, 0);
 		var material = hint.renderer.material;
 		material.color = new Color(1, 1, 1, 0);
 
+		// a step of 0.1 every 0.1 s of the level
 		Engine.Step(10);
+		Assert.Equal(shows ? 0.2f : 0, material.color.a, 1);
+		Engine.Step(60);
 		Assert.Equal(shows ? 1 : 0, material.color.a, 1);
-		Engine.Step(295);
-		Assert.InRange(material.color.a, shows ? 0.3f : 0, shows ? 0.6f : 0);
-		Engine.Step(295);
+		Engine.Step(260);
+		Assert.InRange(material.color.a, shows ? 0.4f : 0, shows ? 0.6f : 0);
+		Engine.Step(270);
 		Assert.Equal(!shows, (bool)hint);
 		Assert.False(stageconfig.return3);
 	}

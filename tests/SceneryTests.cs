@@ -59,12 +59,24 @@ public class SceneryTests : Game
 	{
 		var ship = Thing(0, -10, "player");
 		Spawn(drifter, 0, -10);
-		Engine.Step(31);
+		Spawn(drifter, 20, 10);
+		Assert.Empty(Errors(() => Engine.Step(31)));
 		Assert.Equal(5 * side, ship.transform.position.x, 1);
 
 		Spawn(stopper, ship.transform.position.x, -10);
 		Engine.Step(31);
 		Assert.Equal(5 * side + side / 6f, ship.transform.position.x, 1);
+	}
+
+	[Fact]
+	public void The_centre_piece_sinks_to_zero_and_in_phase_four_rises_away()
+	{
+		var centre = Spawn<zacenter>(0, 1);
+		Engine.Step(30);
+		Assert.InRange(centre.transform.position.y, -0.2f, 0f);
+		zacenter.num = 4;
+		Engine.Step(60);
+		Assert.InRange(centre.transform.position.y, 4.7f, 5.1f);
 	}
 
 	[Theory]

@@ -4,6 +4,13 @@ using Xunit;
 /// <summary>Job 5: stage progression.</summary>
 public class StageTests : Game
 {
+	/// <summary>Counts the fadeOut messages that the camera receives.</summary>
+	class FadeCounter : MonoBehaviour
+	{
+		public int count;
+		void fadeOut() => count++;
+	}
+
 	static AudioSource Music(fadeScript fade)
 	{
 		var music = fade.audio;
@@ -16,6 +23,7 @@ public class StageTests : Game
 	public void Three_elites_down_stop_the_music_fade_after_two_seconds_and_load_the_next_stage_a_second_later()
 	{
 		var fade = MainCamera();
+		var fades = fade.gameObject.AddComponent<FadeCounter>();
 		var music = Music(fade);
 		config.superctn = 2;
 		config.playerNum = 30;
@@ -29,6 +37,7 @@ public class StageTests : Game
 		Engine.Step(59);
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.True(fade.alpha > 0.9f);
+		Assert.Equal(1, fades.count);
 		Engine.Step(1);
 		Assert.Equal((6, 0, 0, 3), (Application.loadedLevel, stageconfig.boss11, config.superctn, config.playerNum));
 		Assert.True(stageconfig.return3);
