@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Boss that sweeps a shared aim point around a rectangle, firing from y 15 downward.
 /// </summary>
 [System.Serializable()]
-public class boss51 : UnityEngine.MonoBehaviour
+public class boss51 : MonoBehaviour
  {
 	public int monsterSpeed;
-	public UnityEngine.Rigidbody bullet;
+	public Rigidbody bullet;
 	public int hp;
 	/// <summary>
 	/// Static aim point shared by all instances, kept within ±23.6 in x and ±17.7 in y.
@@ -22,27 +24,27 @@ public class boss51 : UnityEngine.MonoBehaviour
 	public boss51() 
 	{
 		// reast lets Update force hp to 100 on the first frame, overriding any inspector value.
-		reast = (true);
-		excursion = ((int)(1));
+		reast = true;
+		excursion = 1;
 	}
 	
 	public virtual void  Update()
 	{
 		if( reast )
 		{
-			((boss51)(this)).hp = ((int)(100));
-			reast = (false);
+			hp = 100;
+			reast = false;
 		}
 		
-		float _local_y = ((float)(monsterSpeed)) * UnityEngine.Time.deltaTime;
+		float moveY = monsterSpeed * Time.deltaTime;
 		
-		( (UnityEngine.Component)(this) ).transform.Translate(UnityEngine.Vector3.down * _local_y);
+		transform.Translate(Vector3.down * moveY);
 		
 		
-		if( ((boss51)(this)).hp <0 )
+		if( hp <0 )
 		{
 			
-			UnityEngine.Object.Destroy(((UnityEngine.Object)(( (UnityEngine.Component)(this) ).gameObject)));
+			Destroy(gameObject);
 			
 		}
 		
@@ -50,42 +52,42 @@ public class boss51 : UnityEngine.MonoBehaviour
 		// the point walks the rectangle.
 		if( boss51.mbx > 23.6f )
 		{
-			bulletpre = ((int)(1));
+			bulletpre = 1;
 			boss51.mbx = 23.6f;
 		}
 		
 		if( mby > 17.7f )
 		{
-			bulletpre = ((int)(2));
+			bulletpre = 2;
 			mby = 17.7f;
 		}
 			
 		if( mbx < -23.6f )
 		{
-			bulletpre = ((int)(3));
+			bulletpre = 3;
 			mbx = -23.6f;
 		}
 		
 		if( mby < -17.7f )
 		{
-			bulletpre = ((int)(0));
+			bulletpre = 0;
 			mby = -17.7f;
 		}
 		
 		// Firing starts only at y 15 and below, which is also where descent is zeroed.
-		if( ( ((boss51)(this)).transform.position.y <= 15 )  && UnityEngine.Time.time > nextFire)
+		if( ( transform.position.y <= 15 )  && Time.time > nextFire)
 		{
 			
-			monsterSpeed = ((int)(0));
+			monsterSpeed = 0;
 			
 			
-			nextFire = UnityEngine.Time.time + fireRate;
+			nextFire = Time.time + fireRate;
 			
 			// fireRate is zeroed after its first use, so later shots come on every frame once
 			// Time.time passes nextFire.
-			fireRate = ((int)(0));
+			fireRate = 0;
 			
-			UnityEngine.Rigidbody _shot = ((UnityEngine.Rigidbody)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(((boss51)(this)).bullet)), ( ((boss51)(this)).transform.position), ( ((boss51)(this)).transform.rotation))));
+			Instantiate(bullet, transform.position, transform.rotation);
 			
 			// Rightward steps grow with excursion, while the other sides move 5, 3 and 4 per shot.
 			if(bulletpre == 0) boss51.mbx = boss51.mbx + excursion;
@@ -96,28 +98,28 @@ public class boss51 : UnityEngine.MonoBehaviour
 		}
 		
 		// excursion rises every frame while heading down and wraps to 1 after 15.
-		if(bulletpre == 3) excursion = ((int)( ((int)(excursion)) + 1 ));
+		if(bulletpre == 3) excursion = excursion + 1;
 		
-		if(excursion > 15) excursion = ((int)(1));
+		if(excursion > 15) excursion = 1;
 		
-		if( ((boss51)(this)).transform.position.y <= -20 )
+		if( transform.position.y <= -20 )
 		{
 			
-			UnityEngine.Object.Destroy(((UnityEngine.Object)(( (UnityEngine.Component)(this) ).gameObject)));
+			Destroy(gameObject);
 			
 		}
 	}
 	
-	public virtual void  OnTriggerEnter( UnityEngine.Collider otherObject )
+	public virtual void  OnTriggerEnter( Collider otherObject )
 	{	
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "player" )
+		if( otherObject.gameObject.tag == "player" )
 		{	
-			config.hp = ((int)(( ((int)(config.hp)) - 1 )));
+			config.hp = config.hp - 1;
 		}
 		
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "bullet" )
+		if( otherObject.gameObject.tag == "bullet" )
 		{	
-			((boss51)(this)).hp = ((int)(( ((int)(((boss51)(this)).hp)) - 1 )));
+			hp = hp - 1;
 		}
 	}
 }

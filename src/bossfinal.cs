@@ -1,16 +1,18 @@
+using UnityEngine;
+
 /// <summary>
 /// Final boss: 1000 hp set on the first frame, spins and arms turrets near y 20, turns red below
 /// 200 hp.
 /// </summary>
 [System.Serializable()]
-public class bossfinal : UnityEngine.MonoBehaviour 
+public class bossfinal : MonoBehaviour 
 {
 	public int monsterSpeed;
-	public UnityEngine.Rigidbody bullet;
+	public Rigidbody bullet;
 	public int hp;
 	public bool reast;
-	public UnityEngine.Rigidbody baozha;
-	public UnityEngine.Transform target;
+	public Rigidbody baozha;
+	public Transform target;
 	public float fireRate;
 	private float nextFire;
 	
@@ -19,79 +21,77 @@ public class bossfinal : UnityEngine.MonoBehaviour
 	/// </summary>
 	public bossfinal() 
 	{
-		reast = (true);
-		fireRate = ((float)(0.3f));
+		reast = true;
+		fireRate = 0.3f;
 	}
 	
 	public virtual void  Update()
 	{
-		if( ((bossfinal)(this)).reast )
+		if( reast )
 		{
-			((bossfinal)(this)).hp = ((int)(1000));
-			((bossfinal)(this)).reast = (false);
+			hp = 1000;
+			reast = false;
 		}
 		
-		float _local_y = ((float)(((bossfinal)(this)).monsterSpeed)) * UnityEngine.Time.deltaTime;
+		float moveY = monsterSpeed * Time.deltaTime;
 		
-		( (UnityEngine.Component)(this) ).transform.Translate(UnityEngine.Vector3.down * _local_y);
+		transform.Translate(Vector3.down * moveY);
 		
 		
 		// Dies only strictly below zero; the stage counter boss53 is incremented before Destroy.
-		if( ((bossfinal)(this)).hp < 0 )
+		if( hp < 0 )
 		{
-			UnityEngine.Object.Instantiate(((UnityEngine.Object)(((bossfinal)(this)).baozha)), ( ((bossfinal)(this)).transform.position), ( ((bossfinal)(this)).transform.rotation));
+			Instantiate(baozha, transform.position, transform.rotation);
 			
 			stageconfig.boss53 = stageconfig.boss53 + 1;
 			
-			UnityEngine.Object.Destroy(((UnityEngine.Object)(( (UnityEngine.Component)(this) ).gameObject)));
+			Destroy(gameObject);
 			
 		}
 		
 		// At y 20 the boss halts target scrolling, arms every bossfpaotong, and spins 10 degrees
 		// per second about z; this repeats each frame.
-		if( ((bossfinal)(this)).transform.position.y <= 20 )
+		if( transform.position.y <= 20 )
 		{
-			bossfpaotong.bullettrue = (true);
+			bossfpaotong.bullettrue = true;
 
-			((bankScript)(object)( ((bossfinal)(this)).target).GetComponent(typeof(bankScript))).monsterSpeed = ((int)(0));
+			((bankScript)target.GetComponent(typeof(bankScript))).monsterSpeed = 0;
 			
-			( (UnityEngine.Component)(this) ).transform.Rotate(((float)(0)),(((float)(0)) * UnityEngine.Time.deltaTime),(((float)(10)) * UnityEngine.Time.deltaTime));
+			transform.Rotate(0,(0 * Time.deltaTime),(10 * Time.deltaTime));
 			
 		}
 		
 		// Below 200 hp, green and blue are zeroed to tint it red, and the static tracking turret
 		// flag is set for all instances.
-		if( ((bossfinal)(this)).hp < 200 )
+		if( hp < 200 )
 		{
-			int _guaji = ((int)(0));
-			var _jiade = ((UnityEngine.Color)(( ((bossfinal)(this)).gameObject.renderer.material.color)));	
-			_jiade.g = (  ((float)_guaji) );
-			((bossfinal)(this)).gameObject.renderer.material.color = ((UnityEngine.Color)(_jiade));
+			Color color = gameObject.renderer.material.color;
+			color.g = 0;
+			gameObject.renderer.material.color = color;
 			
-			int _guaji3 = ((int)(0));
-			var _jiade2 = ((UnityEngine.Color)(( ((bossfinal)(this)).gameObject.renderer.material.color)));	
-			_jiade2.b = (  ((float)_guaji3) );
-			((bossfinal)(this)).gameObject.renderer.material.color = ((UnityEngine.Color)(_jiade2));		
+			Color color2 = gameObject.renderer.material.color;
+			color2.b = 0;
+			gameObject.renderer.material.color = color2;
 			
-			bossfpaotonggenzong2.bullettrue = ((bool)true);
+			bossfpaotonggenzong2.bullettrue = true;
 		}
 	}
 	
-	public virtual void  OnTriggerEnter( UnityEngine.Collider otherObject )
+	public virtual void  OnTriggerEnter( Collider otherObject )
 	{	
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "player" )
+		if( otherObject.gameObject.tag == "player" )
 		{	
-			config.hp = ((int)(( ((int)(config.hp)) - 1 )));
+			config.hp = config.hp - 1;
 		}
 		
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "bullet" )
+		if( otherObject.gameObject.tag == "bullet" )
 		{	
-			((bossfinal)(this)).hp = ((int)(( ((int)(((bossfinal)(this)).hp)) - 1 )));
+			hp = hp - 1;
 		}
 		
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "bullet2" )
+		if( otherObject.gameObject.tag == "bullet2" )
 		{	
-			((bossfinal)(this)).hp = ((int)(( ((int)(((bossfinal)(this)).hp)) - 5 )));
+			hp = hp - 5;
 		}
 	}
 }

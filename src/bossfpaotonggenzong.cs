@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Tracking turret that fires every 1.5 seconds at y 20 or lower, gated by its own static flag.
 /// </summary>
 [System.Serializable()]
-public class bossfpaotonggenzong : UnityEngine.MonoBehaviour 
+public class bossfpaotonggenzong : MonoBehaviour 
 {
 	public int monsterSpeed;
-	public UnityEngine.Rigidbody bullet;
+	public Rigidbody bullet;
 	/// <summary>
 	/// Cleared by config on continue; shown code here never sets it true.
 	/// </summary>
@@ -16,31 +18,26 @@ public class bossfpaotonggenzong : UnityEngine.MonoBehaviour
 	
 	public bossfpaotonggenzong()
 	{
-		fireRate = ((float)(1.5));
-	}
-	static bossfpaotonggenzong()
-	{
+		fireRate = 1.5f;
 	}
 	
 	public virtual void  Update()
 	{
-		int _local_num = ((int)(0));
-			
 		// nextFire is set only when a shot is spawned, so the timer idles while the gate is
 		// closed.
-		if( !(((bossfpaotonggenzong)(this)).transform.position.y > 20 )  && (UnityEngine.Time.time > nextFire) && bossfpaotonggenzong.bullettrue)
+		if( !(transform.position.y > 20 )  && (Time.time > nextFire) && bossfpaotonggenzong.bullettrue)
 		{
-			nextFire = UnityEngine.Time.time + fireRate;
+			nextFire = Time.time + fireRate;
 			
-			UnityEngine.Rigidbody _shot = ((UnityEngine.Rigidbody)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(((bossfpaotonggenzong)(this)).bullet)), ( ((bossfpaotonggenzong)(this)).transform.position), ( ((bossfpaotonggenzong)(this)).transform.rotation))));
+			Instantiate(bullet, transform.position, transform.rotation);
 		}
 	}
 	
-	public virtual void  OnTriggerEnter( UnityEngine.Collider otherObject )
+	public virtual void  OnTriggerEnter( Collider otherObject )
 	{	
-		if( ((string)(( ((UnityEngine.Component)((UnityEngine.Collider)otherObject)).gameObject.tag ))) == "player" )
+		if( otherObject.gameObject.tag == "player" )
 		{	
-			config.hp = ((int)(( ((int)(config.hp)) - 1 )));
+			config.hp = config.hp - 1;
 		}
 	}
 }

@@ -1,70 +1,72 @@
+using UnityEngine;
+
 /// <summary>
 /// Static game state: lives, score, respawn, and game-over or continue handling.
 /// </summary>
 [System.Serializable()]
-public class config : UnityEngine.MonoBehaviour 
+public class config : MonoBehaviour 
 {
 	static public int playerScore;
-	static public int playerSpeed = ((int)(20));
-	static public int hp = ((int)(0));
+	static public int playerSpeed = 20;
+	static public int hp = 0;
 	
 	static public int Timeload;
-	public UnityEngine.Transform player;
-	static public int playerNum = ((int)(3));
+	public Transform player;
+	static public int playerNum = 3;
 	static public bool playerApp;
-	static public int hanger = ((int)(0));
+	static public int hanger = 0;
 	static public int ctnu;
 	public int ctnum;
-	static public bool supermode = (true);
-	static public int superctn = ((int)(0));
-	static public int dead = ((int)(0));
+	static public bool supermode = true;
+	static public int superctn = 0;
+	static public int dead = 0;
 	static public int qmode;
 	
 	public virtual  void  Update()
 	{		
 		// Whole seconds of game time, compared against playerScript.Timer.
-		config.Timeload = ((int)(UnityEngine.Time.time));
+		config.Timeload = (int)Time.time;
 				
-		UnityEngine.Debug.Log(((object)(config.Timeload)));
+		Debug.Log(config.Timeload);
 		
 		// Acts two seconds after playerApp is set, with life handling before game over.
-		if( ( ((int)(config.Timeload)) - playerScript.Timer >= 2 ) && config.playerApp)
+		if( ( config.Timeload - playerScript.Timer >= 2 ) && config.playerApp)
 		{
 			// A life remains: reset hp, use one life, enable supermode, spawn at (0, -16) and
 			// clear playerApp.
-			if (  0 < ((int)(config.playerNum)) )
+			if (  0 < config.playerNum )
 			{	
-				config.hp = ((int)(0));
-				config.playerNum = ((int)(( ((int)(config.playerNum)) - 1 )));
-				config.supermode = (true);
+				config.hp = 0;
+				config.playerNum = config.playerNum - 1;
+				config.supermode = true;
 				
-				UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.player)), new UnityEngine.Vector3(((float)(0)),((float)(-16)),((float)(0))), UnityEngine.Quaternion.identity);   
+				Object.Instantiate(player, new Vector3(0, -16, 0), Quaternion.identity);   
 				
-				 config.playerApp = ((bool)(false));
+				 config.playerApp = false;
 			
 			}	
 			
 			// With no lives left, playerApp stays set, so fadeOut is sent each frame from two
 			// seconds on.
-			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 2 ) && ((int)(config.playerNum)) == 0 && config.playerApp)
+			if( ( config.Timeload - playerScript.Timer >= 2 ) && config.playerNum == 0 && config.playerApp)
 			{
 				
-				( ((UnityEngine.Camera)(UnityEngine.Camera.main)) ).SendMessage("fadeOut");
+				Camera.main.SendMessage("fadeOut");
 			}
 			
 			// At four seconds with no continues used, load scene 16.
-			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 4 ) && ((int)(config.playerNum)) == 0 && config.playerApp && ((int)(config.superctn)) == 0)
+			if( ( config.Timeload - playerScript.Timer >= 4 ) && config.playerNum == 0 && config.playerApp && config.superctn == 0)
 			{
 				
-				 config.playerApp = ((bool)(false));
+				 config.playerApp = false;
 			
-				 UnityEngine.Application.LoadLevel(16);
+				 Application.LoadLevel(16);
 			}
 			
 			
 			// With continues already used, reset stage counters, turret flags and score, count one
 			// more continue, and reload the scene in ctnu.
-			if( ( ((int)(config.Timeload)) - playerScript.Timer >= 4 ) && ((int)(config.playerNum)) == 0 && config.playerApp && ((int)(config.superctn)) > 0)
+			if( ( config.Timeload - playerScript.Timer >= 4 ) && config.playerNum == 0 && config.playerApp && config.superctn > 0)
 			{
 								
 				stageconfig.boss11 = 0;
@@ -85,7 +87,7 @@ public class config : UnityEngine.MonoBehaviour
 				config.hp = 0;
 				config.hanger = 0;
 				config.playerApp = false;
-				config.superctn = ((int)(( ((int)(config.superctn)) + 1 )));
+				config.superctn = config.superctn + 1;
 				zacenter.num = 0;
 				boss32center.num = 0;
 				config.playerScore = 0;
@@ -100,7 +102,7 @@ public class config : UnityEngine.MonoBehaviour
 				bossfpaotonggenzong.bullettrue = false;
 				 
 				 
-				UnityEngine.Application.LoadLevel(config.ctnu);
+				Application.LoadLevel(config.ctnu);
 				 
 			}
 			
@@ -115,19 +117,19 @@ public class config : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void  Main()
 	{
-		config.ctnu = ((int)(((config)(this)).ctnum));
+		config.ctnu = ctnum;
 		
 		if(config.superctn == 1)
 		{
-			config.playerNum = ((int)(10));
+			config.playerNum = 10;
 		}
 		if(config.superctn == 2)
 		{
-			config.playerNum = ((int)(30));
+			config.playerNum = 30;
 		}
 		if(config.superctn >=3)
 		{
-			config.playerNum = ((int)(999));
+			config.playerNum = 999;
 		}
 	}
 

@@ -1,8 +1,10 @@
+using UnityEngine;
+
 /// <summary>
 /// Sets the continue target scene from num.
 /// </summary>
 [System.Serializable()]
-public class ctn : UnityEngine.MonoBehaviour 
+public class ctn : MonoBehaviour 
 {
 	public int num;
 	
@@ -13,6 +15,6 @@ public class ctn : UnityEngine.MonoBehaviour
  
 	public virtual void  Main()
 	{
-		config.ctnu = ((int)(num));
+		config.ctnu = num;
 	} 
 }
