@@ -24,13 +24,13 @@ public class mbScriptdemo : MonoBehaviour
 		{
 			if (config.hanger==0)
 			{
-				deltax = (double)(playerScript.x-x);
-				deltay = (double)(playerScript.y-y);
+				deltax = playerScript.x-x;
+				deltay = playerScript.y-y;
 			}
 			else
 			{
-				deltax = (double)(playerScript_two.x-x);
-				deltay = (double)(playerScript_two.y-y);
+				deltax = playerScript_two.x-x;
+				deltay = playerScript_two.y-y;
 			}
 			check = 1;
 		}
@@ -58,14 +58,14 @@ public class mbScriptdemo : MonoBehaviour
 				deltay = -9.9999999747524271E-08;
 			}
 		}
-		float num;
+		float angle;
 		// This builds the full 0 to 2π angle from atan|dy/dx| and the quadrant. For dx = -3, dy =
 		// 4 it gives π - atan(4/3) ≈ 2.214 rad.
 		if (deltax>0.0 && deltay>0.0)
 		{
-			num = (float)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
@@ -73,38 +73,38 @@ public class mbScriptdemo : MonoBehaviour
 		}
 		else if (deltax<0.0 && deltay<0.0)
 		{
-			num = (float)(3.1415927410125732+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else if (deltax<0.0 && deltay>0.0)
 		{
-			num = (float)(3.1415927410125732-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else
 		{
-			num = (float)(6.2831854820251465-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = 2*Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
-		float num2 = (float)(bulletSpeed*Time.deltaTime);
+		float step = bulletSpeed*Time.deltaTime;
 		// The cos and sin split keeps the overall speed at bulletSpeed whatever the direction.
-		base.transform.Translate(Vector3.right*num2*Mathf.Cos(num));
-		base.transform.Translate(Vector3.up*num2*Mathf.Sin(num));
+		base.transform.Translate(Vector3.right*step*Mathf.Cos(angle));
+		base.transform.Translate(Vector3.up*step*Mathf.Sin(angle));
 		// The vertical bound here is ±20, tighter than the 30 used by the straight bullets.
 		if (base.transform.position.y<=-20f || base.transform.position.y>=20f)
 		{

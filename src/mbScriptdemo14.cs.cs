@@ -19,8 +19,8 @@ public class mbScriptdemo14 : MonoBehaviour
 		// The aim point is read once from moster14Script.mbx and mby, not from the player.
 		if (check==0)
 		{
-			deltax = (double)(moster14Script.mbx-x);
-			deltay = (double)(moster14Script.mby-y);
+			deltax = moster14Script.mbx-x;
+			deltay = moster14Script.mby-y;
 			check = 1;
 		}
 		// The zero-delta nudge picks its sign from the player's position rather than the aim
@@ -47,13 +47,13 @@ public class mbScriptdemo14 : MonoBehaviour
 				deltay = -9.9999999747524271E-08;
 			}
 		}
-		float num;
+		float angle;
 		// The angle comes from the quadrant: for dx = 1, dy = -1 it gives 2π - π/4 ≈ 5.50 rad.
 		if (deltax>0.0 && deltay>0.0)
 		{
-			num = (float)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
@@ -61,38 +61,38 @@ public class mbScriptdemo14 : MonoBehaviour
 		}
 		else if (deltax<0.0 && deltay<0.0)
 		{
-			num = (float)(3.1415927410125732+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else if (deltax<0.0 && deltay>0.0)
 		{
-			num = (float)(3.1415927410125732-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else
 		{
-			num = (float)(6.2831854820251465-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = 2*Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		// The bullet travels at 35 units per second along the fixed angle.
-		float num2 = (float)(bulletSpeed*Time.deltaTime);
-		base.transform.Translate(Vector3.right*num2*Mathf.Cos(num));
-		base.transform.Translate(Vector3.up*num2*Mathf.Sin(num));
+		float step = bulletSpeed*Time.deltaTime;
+		base.transform.Translate(Vector3.right*step*Mathf.Cos(angle));
+		base.transform.Translate(Vector3.up*step*Mathf.Sin(angle));
 		// The bullet is destroyed once it leaves x ±30 or y ±20.
 		if (base.transform.position.y<=-20f || base.transform.position.y>=20f)
 		{

@@ -19,8 +19,8 @@ public class mbScriptdemo2 : MonoBehaviour
 		// The target is taken once, on the first frame, from mosterTest1.mbx and mby.
 		if (check==0)
 		{
-			deltax = (double)(mosterTest1.mbx-x);
-			deltay = (double)(mosterTest1.mby-y);
+			deltax = mosterTest1.mbx-x;
+			deltay = mosterTest1.mby-y;
 			check = 1;
 		}
 		// The nudge keeps the division below finite; its sign comes from playerScript, not from
@@ -47,13 +47,13 @@ public class mbScriptdemo2 : MonoBehaviour
 				deltay = -9.9999999747524271E-08;
 			}
 		}
-		float num;
+		float angle;
 		// The angle comes from the quadrant: for dx = -1, dy = -1 it gives π + π/4 ≈ 3.93 rad.
 		if (deltax>0.0 && deltay>0.0)
 		{
-			num = (float)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
@@ -61,39 +61,39 @@ public class mbScriptdemo2 : MonoBehaviour
 		}
 		else if (deltax<0.0 && deltay<0.0)
 		{
-			num = (float)(3.1415927410125732+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI+Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else if (deltax<0.0 && deltay>0.0)
 		{
-			num = (float)(3.1415927410125732-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		else
 		{
-			num = (float)(6.2831854820251465-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
+			angle = 2*Mathf.PI-Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Atan", new object[1]
 			{
-				(object)Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
+				Runtime.RuntimeServices.UnboxSingle(Runtime.RuntimeServices.Invoke(typeof(Mathf), "Abs", new object[1]
 				{
 					(deltay/deltax)
 				}))
-			})));
+			}));
 		}
 		// Each frame the bullet moves 35·deltaTime along the stored angle, so its path is a
 		// straight line.
-		float num2 = (float)(bulletSpeed*Time.deltaTime);
-		base.transform.Translate(Vector3.right*num2*Mathf.Cos(num));
-		base.transform.Translate(Vector3.up*num2*Mathf.Sin(num));
+		float step = bulletSpeed*Time.deltaTime;
+		base.transform.Translate(Vector3.right*step*Mathf.Cos(angle));
+		base.transform.Translate(Vector3.up*step*Mathf.Sin(angle));
 		if (base.transform.position.y<=-20f || base.transform.position.y>=20f)
 		{
 			Destroy(base.gameObject);
