@@ -24,8 +24,8 @@ public class BOSS4 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		if (hp < 0)
 		{
 			Object.Instantiate(baozha, base.transform.position, base.transform.rotation);
@@ -44,7 +44,7 @@ public class BOSS4 : MonoBehaviour
 		}
 		if (Time.time > nextFire)
 		{
-			nextFire = Time.time + (float)fireRate;
+			nextFire = Time.time + fireRate;
 		}
 		if (base.transform.position.y <= -20f)
 		{
@@ -53,14 +53,12 @@ public class BOSS4 : MonoBehaviour
 		// Zeroing green and blue leaves only the red channel, from hp 150 down.
 		if (hp <= 150)
 		{
-			int r = 0;
 			Color color = base.gameObject.renderer.material.color;
-			color.g = r;
+			color.g = 0;
 			base.gameObject.renderer.material.color = color;
-			int b = 0;
-			Color color5 = base.gameObject.renderer.material.color;
-			color5.b = b;
-			base.gameObject.renderer.material.color = color5;
+			Color color2 = base.gameObject.renderer.material.color;
+			color2.b = 0;
+			base.gameObject.renderer.material.color = color2;
 		}
 	}
 

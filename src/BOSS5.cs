@@ -22,8 +22,8 @@ public class BOSS5 : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		if (hp < 0)
 		{
 			Object.Instantiate(baozha, base.transform.position, base.transform.rotation);
@@ -39,18 +39,16 @@ public class BOSS5 : MonoBehaviour
 		// Zeroing green and blue leaves only red while hp is under 50.
 		if (hp < 50)
 		{
-			int r = 0;
 			Color color = base.gameObject.renderer.material.color;
-			color.g = r;
+			color.g = 0;
 			base.gameObject.renderer.material.color = color;
-			int b = 0;
-			Color color5 = base.gameObject.renderer.material.color;
-			color5.b = b;
-			base.gameObject.renderer.material.color = color5;
+			Color color2 = base.gameObject.renderer.material.color;
+			color2.b = 0;
+			base.gameObject.renderer.material.color = color2;
 		}
 		if (Time.time > nextFire)
 		{
-			nextFire = Time.time + (float)fireRate;
+			nextFire = Time.time + fireRate;
 		}
 		if (base.transform.position.y <= -20f)
 		{

@@ -7,8 +7,8 @@ public class EndScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		// Adds one to zacenter.num, then removes itself, so it counts only once.
 		if (base.transform.position.y <= 21.8f)
 		{

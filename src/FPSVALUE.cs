@@ -15,7 +15,7 @@ public class FPSVALUE : MonoBehaviour
 	public virtual void Start()
 	{
 		// Without a GUIText on this object the script disables itself.
-		if (!(bool)base.guiText)
+		if (!base.guiText)
 		{
 			print("FramesPerSecond needs a GUIText component!");
 			base.enabled = false;
@@ -35,7 +35,7 @@ public class FPSVALUE : MonoBehaviour
 		frames++;
 		if (timeleft <= 0f)
 		{
-			base.guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / (float)frames).ToString("f2"));
+			base.guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / frames).ToString("f2"));
 			timeleft = updateInterval;
 			accum = 0f;
 			frames = 0;

@@ -35,16 +35,16 @@ public class Monster21Script : MonoBehaviour
 		{
 			left = 0;
 		}
-		if (left == 1 && !(Time.time <= nextFire))
+		if (left == 1 && Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
 			fireRate = 0.03f;
 			monsterLr--;
 		}
-		float num = (float)monsterLr * Time.deltaTime;
-		base.transform.Translate(Vector3.left * num);
-		float num2 = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num2);
+		float moveX = monsterLr * Time.deltaTime;
+		base.transform.Translate(Vector3.left * moveX);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		if (base.transform.position.y <= -20f)
 		{
 			Object.Destroy(base.gameObject);

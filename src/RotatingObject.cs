@@ -10,7 +10,7 @@ public class RotatingObject : MonoBehaviour
 	public virtual void Update()
 	{
 		// Spins about z in degrees per second, only at or below y 25.
-		if (!(base.transform.position.y > 25f))
+		if (base.transform.position.y <= 25f)
 		{
 			base.transform.Rotate(0f, 0f, RotationSpeed * Time.deltaTime);
 		}

@@ -23,8 +23,8 @@ public class Sjingyingbing2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		if (hp < 0)
 		{
 			Object.Instantiate(baozha, base.transform.position, base.transform.rotation);
@@ -86,13 +86,13 @@ public class Sjingyingbing2 : MonoBehaviour
 		{
 			left = 0;
 		}
-		if (left == 1 && !(Time.time <= nextFire))
+		if (left == 1 && Time.time > nextFire)
 		{
 			nextFire = Time.time + fireRate;
 			fireRate = 0.04f;
 			monsterLr--;
 		}
-		float num = (float)monsterLr * Time.deltaTime;
-		base.transform.Translate(Vector3.left * num);
+		float moveX = monsterLr * Time.deltaTime;
+		base.transform.Translate(Vector3.left * moveX);
 	}
 }

@@ -11,15 +11,14 @@ public class bankScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		// Wraps back to start on reaching end. start must be above end for downward motion, and
 		// monsterSpeed 0 freezes it.
 		if (base.transform.position.y <= end)
 		{
-			double num2 = start;
 			Vector3 position = base.transform.position;
-			position.y = (float)num2;
+			position.y = (float)start;
 			base.transform.position = position;
 		}
 	}

@@ -7,8 +7,8 @@ public class bombScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = (float)bombSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.up * num);
+		float moveY = bombSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.up * moveY);
 		// Moves up and is removed once y reaches 10.2.
 		if (base.transform.position.y >= 10.2f)
 		{

@@ -29,8 +29,8 @@ public class boss1 : MonoBehaviour
 			hp = 200;
 			reast = false;
 		}
-		float num = (float)monsterSpeed * Time.deltaTime;
-		base.transform.Translate(Vector3.down * num);
+		float moveY = monsterSpeed * Time.deltaTime;
+		base.transform.Translate(Vector3.down * moveY);
 		// Death needs hp below zero, so 200 hp takes 201 bullet hits.
 		if (hp < 0)
 		{
@@ -49,14 +49,12 @@ public class boss1 : MonoBehaviour
 		// boss1paotonggenzong.bullettrue.
 		if (hp <= 60)
 		{
-			int r = 0;
 			Color color = base.gameObject.renderer.material.color;
-			color.g = r;
+			color.g = 0;
 			base.gameObject.renderer.material.color = color;
-			int b = 0;
-			Color color5 = base.gameObject.renderer.material.color;
-			color5.b = b;
-			base.gameObject.renderer.material.color = color5;
+			Color color2 = base.gameObject.renderer.material.color;
+			color2.b = 0;
+			base.gameObject.renderer.material.color = color2;
 			boss1paotonggenzong.bullettrue = true;
 		}
 		if (base.transform.position.y <= -20f)

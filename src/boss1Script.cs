@@ -23,35 +23,33 @@ public class boss1Script : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		float num = (float)monsterSpeed * Time.deltaTime;
+		float step = monsterSpeed * Time.deltaTime;
 		if (base.transform.position.y >= 10f)
 		{
-			base.transform.Translate(Vector3.down * num);
+			base.transform.Translate(Vector3.down * step);
 		}
 		if (base.transform.position.y <= 10f)
 		{
-			base.transform.Translate(Vector3.left * num);
+			base.transform.Translate(Vector3.left * step);
 			if (base.transform.position.x < -17f)
 			{
-				int num2 = -17;
 				Vector3 position = base.transform.position;
-				position.x = num2;
+				position.x = -17;
 				base.transform.position = position;
 				monsterSpeed *= -1;
 			}
 			if (base.transform.position.x > 17f)
 			{
-				int num4 = 17;
-				Vector3 position5 = base.transform.position;
-				position5.x = num4;
-				base.transform.position = position5;
+				Vector3 position = base.transform.position;
+				position.x = 17;
+				base.transform.position = position;
 				monsterSpeed *= -1;
 			}
 		}
 		// Fires three bullets together, once per second.
 		if (Time.time > nextFire)
 		{
-			nextFire = Time.time + (float)fireRate;
+			nextFire = Time.time + fireRate;
 			fireRate = 1;
 			Object.Instantiate(bullet, base.transform.position, base.transform.rotation);
 			Object.Instantiate(bullet2, base.transform.position, base.transform.rotation);

@@ -17,7 +17,7 @@ public class boss1paotong : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(base.transform.position.y > 17.7f) && !(Time.time <= nextFire) && bullettrue)
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
 			nextFire = Time.time + fireRate;
 			Object.Instantiate(bullet, base.transform.position, base.transform.rotation);

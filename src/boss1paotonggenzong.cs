@@ -19,7 +19,7 @@ public class boss1paotonggenzong : MonoBehaviour
 	{
 		// Fires every 1.5 s at or below y 17.7 once the static bullettrue is raised, which boss1
 		// does at hp 60.
-		if (!(base.transform.position.y > 17.7f) && !(Time.time <= nextFire) && bullettrue)
+		if (base.transform.position.y <= 17.7f && Time.time > nextFire && bullettrue)
 		{
 			nextFire = Time.time + fireRate;
 			Object.Instantiate(bullet, base.transform.position, base.transform.rotation);

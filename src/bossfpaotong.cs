@@ -23,8 +23,7 @@ public class bossfpaotong : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		// The negated comparison treats y exactly 25 as in range.
-		if( !(transform.position.y > 25 )  && (Time.time > nextFire) && bossfpaotong.bullettrue)
+		if( transform.position.y <= 25  && (Time.time > nextFire) && bossfpaotong.bullettrue)
 		{
 			nextFire = Time.time + fireRate;
 			

@@ -25,7 +25,7 @@ public class bossfpaotonggenzong : MonoBehaviour
 	{
 		// nextFire is set only when a shot is spawned, so the timer idles while the gate is
 		// closed.
-		if( !(transform.position.y > 20 )  && (Time.time > nextFire) && bossfpaotonggenzong.bullettrue)
+		if( transform.position.y <= 20  && (Time.time > nextFire) && bossfpaotonggenzong.bullettrue)
 		{
 			nextFire = Time.time + fireRate;
 			

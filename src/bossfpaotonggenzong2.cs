@@ -24,8 +24,7 @@ public class bossfpaotonggenzong2 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		// y exactly 20 passes the gate because of the negated greater-than test.
-		if( !(transform.position.y > 20 )  && (Time.time > nextFire) && bossfpaotonggenzong2.bullettrue)
+		if( transform.position.y <= 20  && (Time.time > nextFire) && bossfpaotonggenzong2.bullettrue)
 		{
 			nextFire = Time.time + fireRate;
 			

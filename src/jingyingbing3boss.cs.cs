@@ -17,7 +17,7 @@ public class jingyingbing3boss : MonoBehaviour
 	{
 		// monsterSpeed is an int, so the product is taken in float; a value of 10 at 0.02 s per
 		// frame gives 0.2 units.
-		float num = (float)(monsterSpeed*Time.deltaTime);
+		float moveY = monsterSpeed*Time.deltaTime;
 		// At exactly y = 15 or y = -5 none of the three movement branches runs, and the boss holds
 		// still for that frame.
 		if (base.transform.position.y>15f)
@@ -26,7 +26,7 @@ public class jingyingbing3boss : MonoBehaviour
 		}
 		if (base.transform.position.y<15f && base.transform.position.y>-5f)
 		{
-			base.transform.Translate(Vector3.down*num);
+			base.transform.Translate(Vector3.down*moveY);
 		}
 		if (base.transform.position.y<-5f)
 		{
@@ -51,7 +51,7 @@ public class jingyingbing3boss : MonoBehaviour
 		// nextFire advances here, but this class never reads it for firing.
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+(float)fireRate;
+			nextFire = Time.time+fireRate;
 		}
 		// The boss never reaches this line by moving, because movement stops below -5.
 		if (base.transform.position.y<=-20f)

@@ -20,7 +20,7 @@ public class jingyingbing4boos : MonoBehaviour
 	{
 		// Taken before monsterSpeed is zeroed below, so the first frame at y ≤ 15 still moves by
 		// the inspector speed.
-		float num = (float)(monsterSpeed*Time.deltaTime);
+		float moveY = monsterSpeed*Time.deltaTime;
 		if (hp<0)
 		{
 			Instantiate(baozha, base.transform.position, base.transform.rotation);
@@ -38,7 +38,7 @@ public class jingyingbing4boos : MonoBehaviour
 		{
 		monsterSpeed = 0;
 		target.GetComponent<bankScript>().monsterSpeed = 0;
-		base.transform.Translate(Vector3.down*num);
+		base.transform.Translate(Vector3.down*moveY);
 		paotongzhixian4.bullettrue = true;
 		
 			// monsterLr steps by 1 at most every fireRate seconds; after the first step fireRate
@@ -67,8 +67,8 @@ public class jingyingbing4boos : MonoBehaviour
 			}
 			   // monsterLr acts as a sideways speed; a positive value moves the boss left, a
 			   // negative one moves it right.
-			   float num2 = (float)(monsterLr*Time.deltaTime);
-			base.transform.Translate(Vector3.left* num2);
+			   float moveX = monsterLr*Time.deltaTime;
+			base.transform.Translate(Vector3.left* moveX);
 		}
 		if (base.transform.position.y<=-20f)
 		{

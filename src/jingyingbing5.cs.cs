@@ -23,7 +23,7 @@ public class jingyingbing5 : MonoBehaviour
 			hp = 15;
 			reast = false;
 		}
-		float num = (float)(monsterSpeed*Time.deltaTime);
+		float moveY = monsterSpeed*Time.deltaTime;
 		if (hp<0)
 		{
 			Instantiate(baozha, base.transform.position, base.transform.rotation);
@@ -37,7 +37,7 @@ public class jingyingbing5 : MonoBehaviour
 			// time.
 			if (base.transform.position.y<=15f)
 			{
-				base.transform.Translate(Vector3.down*num);
+				base.transform.Translate(Vector3.down*moveY);
 			StartCoroutine(waits());
 			}
 		if (base.transform.position.y<=-20f)

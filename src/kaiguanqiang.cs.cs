@@ -13,8 +13,8 @@ public class kaiguanqiang : MonoBehaviour
 
 	public void Update()
 	{
-		float num = (float)(monsterSpeed*Time.deltaTime);
-		base.transform.Translate(Vector3.down*num);
+		float moveY = monsterSpeed*Time.deltaTime;
+		base.transform.Translate(Vector3.down*moveY);
 		// Once below y = 20, peng stays true, and the object slides sideways until |x| reaches 50.
 		if (base.transform.position.y<20f)
 		{
@@ -22,11 +22,11 @@ public class kaiguanqiang : MonoBehaviour
 		}
 		if (left && peng)
 		{
-			base.transform.Translate(Vector3.right*(float)pengSpeed*Time.deltaTime);
+			base.transform.Translate(Vector3.right*pengSpeed*Time.deltaTime);
 		}
 		if (right && peng)
 		{
-			base.transform.Translate(Vector3.left*(float)pengSpeed*Time.deltaTime);
+			base.transform.Translate(Vector3.left*pengSpeed*Time.deltaTime);
 		}
 		if (base.transform.position.x<=-50f)
 		{

@@ -7,13 +7,13 @@ public class logo : MonoBehaviour
 {
 	public void Update()
 	{
-		float num = Time.timeSinceLevelLoad;
+		float time = Time.timeSinceLevelLoad;
 		// Fade-out is requested every frame from 3 s on; level 1 loads at 5 s.
-		if (num>=3f)
+		if (time>=3f)
 		{
 			Camera.main.SendMessage("fadeOut");
 		}
-		if (num>=5f)
+		if (time>=5f)
 		{
 			Application.LoadLevel(1);
 		}

@@ -10,8 +10,7 @@ public class lookplayer : MonoBehaviour
 	public void Update()
 	{
 		// LookRotation points the object's forward axis at the target every frame.
-		Vector3 vector = target.position-base.transform.position;
-		Quaternion quaternion = Quaternion.LookRotation(vector);
-		base.transform.rotation = quaternion;
+		Vector3 direction = target.position-base.transform.position;
+		base.transform.rotation = Quaternion.LookRotation(direction);
 	}
 }

@@ -10,8 +10,8 @@ public class mbFastScript : MonoBehaviour
 	public void Update()
 	{
 		// The bullet moves straight down in local space and dies outside x ±30, y from -20 to 30.
-		float num = (float)(bulletSpeed*Time.deltaTime);
-		base.transform.Translate(Vector3.down*num);
+		float moveY = bulletSpeed*Time.deltaTime;
+		base.transform.Translate(Vector3.down*moveY);
 		if (base.transform.position.y<=-20f)
 		{
 			Destroy(base.gameObject);
