@@ -9,10 +9,10 @@ public class EndScript : MonoBehaviour
 	{
 		float moveY = monsterSpeed * Time.deltaTime;
 		base.transform.Translate(Vector3.down * moveY);
-		// Adds one to zacenter.num, then removes itself, so it counts only once.
+		// Adds one to zacenter.phase, then removes itself, so it counts only once.
 		if (base.transform.position.y <= 21.8f)
 		{
-			zacenter.num++;
+			zacenter.phase++;
 			Object.Destroy(base.gameObject);
 		}
 	}

@@ -21,19 +21,19 @@ public class boss32 : MonoBehaviour
 	
 	public virtual void  Update()
 	{
-		// Bands: 61 to 100 sets num 1, 31 to 60 sets 2, 30 and under sets 3; hp above 100 leaves
-		// num unchanged.
+		// Bands: 61 to 100 sets phase 1, 31 to 60 sets 2, 30 and under sets 3; hp above 100 leaves
+		// the phase unchanged.
 		if( hp <= 100 && hp > 60 )
-		boss32center.num = 1;
+		boss32center.phase = 1;
 		
 		if( hp <= 60 && hp > 30 )
-		boss32center.num = 2;
+		boss32center.phase = 2;
 		
 		// Below 31 hp the boss is tinted red and the static rock-turret flag is set for all
 		// instances.
 		if( hp <= 30 )
 		{
-			boss32center.num = 3;
+			boss32center.phase = 3;
 			
 			Color color = gameObject.renderer.material.color;
 			color.g = 0;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Centre piece that sinks to y 0 and spins at a rate picked by the static num that boss32 writes.
+/// Centre piece that sinks to y 0 and spins at a rate picked by the static phase that boss32 writes.
 /// </summary>
 [System.Serializable()]
 public class boss32center : MonoBehaviour
@@ -9,11 +9,11 @@ public class boss32center : MonoBehaviour
 	/// <summary>
 	/// Shared by every instance; config resets it to 0 on continue.
 	/// </summary>
-	public static int num;
+	public static int phase;
 	
 	static boss32center()
 	{
-		num = 0;
+		phase = 0;
 	}
 	
 	public virtual void  Update()
@@ -25,12 +25,12 @@ public class boss32center : MonoBehaviour
 		if( transform.position.y <= 0 )
 		transform.Translate(Vector3.down * 0 * Time.deltaTime);
 		
-		// Spin about z: 30 degrees per second for num 1, -30 for 2, 45 for 3; 0 means no spin.
-		if( boss32center.num == 1 )
+		// Spin about z: 30 degrees per second for phase 1, -30 for 2, 45 for 3; 0 means no spin.
+		if( boss32center.phase == 1 )
 		transform.Rotate(0,(0 * Time.deltaTime),(30 * Time.deltaTime));
-		if( boss32center.num == 2 )
+		if( boss32center.phase == 2 )
 		transform.Rotate(0,(0 * Time.deltaTime),(-30 * Time.deltaTime));
-		if( boss32center.num == 3 )
+		if( boss32center.phase == 3 )
 		transform.Rotate(0,(0 * Time.deltaTime),(45 * Time.deltaTime));
 	}
 }

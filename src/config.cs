@@ -88,8 +88,8 @@ public class config : MonoBehaviour
 				config.hanger = 0;
 				config.playerApp = false;
 				config.superctn = config.superctn + 1;
-				zacenter.num = 0;
-				boss32center.num = 0;
+				zacenter.phase = 0;
+				boss32center.phase = 0;
 				config.playerScore = 0;
 				
 				

@@ -63,8 +63,8 @@ stageconfig.boss12 = 0;
 		
         config.hp = 0;
         config.hanger = 0;
-		zacenter.num = 0;
-		boss32center.num = 0;
+		zacenter.phase = 0;
+		boss32center.phase = 0;
 		config.playerScore = 0;
 		// The normal continue gives three lives back; the Q continue below leaves playerNum as it
 		// is.
@@ -120,8 +120,8 @@ stageconfig.boss12 = 0;
         config.playerApp = false;
 		
         config.superctn++;
-		zacenter.num = 0;
-		boss32center.num = 0;
+		zacenter.phase = 0;
+		boss32center.phase = 0;
 	    config.playerScore = 0;
 		ptshitou.bullettrue = false;
 		boss1paotonggenzong.bullettrue = false;

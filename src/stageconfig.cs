@@ -215,8 +215,8 @@ public class stageconfig : MonoBehaviour
             supermodereturn();
 
             // These counters are reset only on leaving this stage.
-            boss32center.num = 0;
-            zacenter.num = 0;
+            boss32center.phase = 0;
+            zacenter.phase = 0;
 
             Application.LoadLevel(11);
         }

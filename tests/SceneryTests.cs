@@ -74,7 +74,7 @@ public class SceneryTests : Game
 		var centre = Spawn<zacenter>(0, 1);
 		Engine.Step(30);
 		Assert.InRange(centre.transform.position.y, -0.2f, 0f);
-		zacenter.num = 4;
+		zacenter.phase = 4;
 		Engine.Step(60);
 		Assert.InRange(centre.transform.position.y, 4.7f, 5.1f);
 	}
