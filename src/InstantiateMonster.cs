@@ -45,29 +45,29 @@ public class InstantiateMonster : MonoBehaviour
 		{
 			load++;
 			// x scales with screen width: 1920 px gives about 1.0, and 960 px about 0.5.
-			Object.Instantiate(tips1, new Vector3((float)Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+			Object.Instantiate(tips1, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 		}
 		if (sence == 2 && load == 2)
 		{
 			load++;
-			Object.Instantiate(tips2, new Vector3((float)Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+			Object.Instantiate(tips2, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 			Object.Instantiate(moster11, new Vector3(-10f, 20f, 0f), Quaternion.identity);
 		}
 		if (sence == 3 && load == 3)
 		{
 			load++;
-			Object.Instantiate(tips3, new Vector3((float)Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+			Object.Instantiate(tips3, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 		}
 		if (sence == 4 && load == 4)
 		{
 			load++;
-			Object.Instantiate(tips4, new Vector3((float)Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+			Object.Instantiate(tips4, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 		}
 		if (sence == 5 && load == 5)
 		{
 			load++;
-			Object.Instantiate(tips5, new Vector3((float)Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
+			Object.Instantiate(tips5, new Vector3(Screen.width / 1919.5f, 0.98f, 0f), Quaternion.identity);
 		}
-		Debug.Log(RuntimeServices.op_Addition("End = ", (object)sence));
+		Debug.Log(RuntimeServices.op_Addition("End = ", sence));
 	}
 }

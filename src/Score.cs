@@ -9,7 +9,7 @@ public class Score : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		GUI.Label(new Rect(10f, 10f, 200f, 50f), RuntimeServices.op_Addition("Score: ", (object)config.playerScore));
-		GUI.Label(new Rect(10f, 30f, 200f, 50f), RuntimeServices.op_Addition("Player: ", (object)config.playerNum));
+		GUI.Label(new Rect(10f, 10f, 200f, 50f), RuntimeServices.op_Addition("Score: ", config.playerScore));
+		GUI.Label(new Rect(10f, 30f, 200f, 50f), RuntimeServices.op_Addition("Player: ", config.playerNum));
 	}
 }

@@ -40,13 +40,13 @@ public class jingyingbing3check : MonoBehaviour
 	
 	public void disappear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		// nextFire is a local reset to 0 on every call, so the check always passes and alpha falls
 		// by 0.1 each frame, with no once-per-second limit.
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a-0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;
@@ -56,11 +56,11 @@ public class jingyingbing3check : MonoBehaviour
 	
 	public void appear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a+0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;

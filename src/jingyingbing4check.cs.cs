@@ -34,11 +34,11 @@ public class jingyingbing4check : MonoBehaviour
 	
 	public void disappear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a-0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;
@@ -48,11 +48,11 @@ public class jingyingbing4check : MonoBehaviour
 	
 	public void appear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a+0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;

@@ -31,13 +31,13 @@ public class jingyingbing5check : MonoBehaviour
 	
 	public void disappear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		// nextFire is a local that starts at 0, so this runs every frame and alpha changes by 0.1
 		// each frame.
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a-0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;
@@ -47,11 +47,11 @@ public class jingyingbing5check : MonoBehaviour
 	
 	public void appear(Transform target)
 	{
-		int num = 1;
+		int interval = 1;
 		float nextFire = 0f;
 		if (Time.time>nextFire)
 		{
-			nextFire = Time.time+num;
+			nextFire = Time.time+interval;
 			float a = target.renderer.material.color.a+0.1f;
 			Color color = target.renderer.material.color;
 			color.a = a;

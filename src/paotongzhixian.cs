@@ -11,7 +11,6 @@ public class paotongzhixian : MonoBehaviour
 
     void Update()
     {
-        var goUp = 0;
         // Fires only while at or below y 17.7 and only once the shared static bullettrue is set,
         // so every turret of this class starts together.
         if (transform.position.y <= 17.7F && Time.time > nextFire && bullettrue == true)

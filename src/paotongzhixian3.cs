@@ -12,7 +12,6 @@ public class paotongzhixian3 : MonoBehaviour
 
     void Update()
     {
-        var goUp = 0;
         // Same gate as the single-shot turret: below y 17.7 and only after the shared bullettrue
         // flag is set.
         if (transform.position.y <= 17.7F && Time.time > nextFire && bullettrue == true)

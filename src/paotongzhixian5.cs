@@ -12,7 +12,6 @@ public class paotongzhixian5 : MonoBehaviour
 
     void Update()
     {
-        var goUp = 0;
         // Fires below y 17.7 once the shared static bullettrue is set.
         if (transform.position.y <= 17.7F && Time.time > nextFire && bullettrue == true)
         {

@@ -33,30 +33,26 @@ public class playerScript_two : MonoBehaviour
 		// Clamp the craft to x from -22 to 22 and y from -16 to 14.
 		if(transform.position.x >= 22)
 		{
-			var goUp = 22;
 			var moveme = transform.position;
-			moveme.x = goUp;
+			moveme.x = 22;
 			transform.position = moveme;
 		}
 		if(transform.position.x <= -22)
 		{
-			var goUp2 = -22;
 			var moveme2 = transform.position;
-			moveme2.x = goUp2;
+			moveme2.x = -22;
 			transform.position = moveme2;
 		}
 		if(transform.position.y <= -16)
 		{
-			var goUp3 = -16;
 			var moveme3 = transform.position;
-			moveme3.y = goUp3;
+			moveme3.y = -16;
 			transform.position = moveme3;
 		}
         if (transform.position.y >= 14)
         {
-            var goUp4 = 14;
             var moveme4 = transform.position;
-            moveme4.y = goUp4;
+            moveme4.y = 14;
             transform.position = moveme4;
         }
 		Timer = (int)Time.time;

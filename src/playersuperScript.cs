@@ -37,34 +37,30 @@ public class playersuperScript : MonoBehaviour
         // Clamp keeps the player within x in [-22, 22] and y in [-16, 14], checked after moving.
         if (transform.position.x >= 22 )
         {
-           int value = 22;
             Vector3 position = transform.position;
             
-            float num2 = position.x = value;
+            position.x = 22;
             transform.position = position;            
         }
         if (transform.position.x <= -22 )
         {  
-            int value = -22;
             Vector3 position = transform.position;
             
-            float num2 = position.x = value;
+            position.x = -22;
             transform.position = position;            
         }
         if (transform.position.y <= -16)
         {
-            int value = -16;
             Vector3 position = transform.position;
             
-            float num2 = position.y = value;
+            position.y = -16;
             transform.position = position;
         }
         if (transform.position.y >= 14)
         {
-            int value = 14;
             Vector3 position = transform.position;
             
-            float num2 = position.y = value;
+            position.y = 14;
             transform.position = position;
         }
 

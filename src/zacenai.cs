@@ -9,8 +9,7 @@ public class zacenai : MonoBehaviour {
 	
 	public  static bool des;
 	void Update () {
-		bool jg=true;
-		if(des==jg)
+		if(des==true)
 		Destroy(gameObject);
 	}
 	
