@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 9: elites and bosses.</summary>
+/// <summary>Elites and bosses.</summary>
 public class BossTests : Game
 {
 	static bool Red(Component boss)

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: enemy bullets.</summary>
+/// <summary>Enemy bullets.</summary>
 public class BulletTests : Game
 {
 	[Fact]

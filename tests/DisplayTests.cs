@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 to 16: sprite animation, pause, frame rate display and end ratings.</summary>
+/// <summary>Sprite animation, pause, frame rate display and end ratings.</summary>
 public class DisplayTests : Game
 {
 	[Fact]

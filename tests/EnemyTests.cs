@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: common enemies, and the rules that enemies, turrets, bullets and bosses share.</summary>
+/// <summary>Common enemies, and the rules that enemies, turrets, bullets and bosses share.</summary>
 public class EnemyTests : Game
 {
 	/// <summary>Fills the inspector's prefab slots (bullet, baozha...) and targets (a scrolling background).</summary>

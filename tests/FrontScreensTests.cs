@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 1: front screens, with the camera's fade.</summary>
+/// <summary>Front screens, with the camera's fade.</summary>
 public class FrontScreensTests : Game
 {
 	static fadeScript fade;

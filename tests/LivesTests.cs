@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: lives, game over and continues.</summary>
+/// <summary>Lives, game over and continues.</summary>
 public class LivesTests : Game
 {
 	static config State(int ctnum)

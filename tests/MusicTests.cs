@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: music and fades.</summary>
+/// <summary>Music and fades.</summary>
 public class MusicTests : Game
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 2: the player ship; job 10: pickups and ship forms.</summary>
+/// <summary>The player ship; pickups and ship forms.</summary>
 public class PlayerTests : Game
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 11: scenery and scroll speed.</summary>
+/// <summary>Scenery and scroll speed.</summary>
 public class SceneryTests : Game
 {
 	[Fact]

@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: shooting and scoring.</summary>
+/// <summary>Shooting and scoring.</summary>
 public class ShootingTests : Game
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 5: stage progression.</summary>
+/// <summary>Stage progression.</summary>
 public class StageTests : Game
 {
 	/// <summary>Counts the fadeOut messages that the camera receives.</summary>

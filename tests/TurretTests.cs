@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: turrets.</summary>
+/// <summary>Turrets.</summary>
 public class TurretTests : Game
 {
 	[Fact]
